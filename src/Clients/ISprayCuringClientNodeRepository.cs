@@ -10,7 +10,7 @@ namespace Zalvotia.Ics.SprayCuring.Clients
         /// <summary>
         /// Returns every node of one client; the order is left to the implementation.
         /// </summary>
-        Task<System.Collections.Generic.List<SprayCuringClientNode>> GetAllListAsync(Guid clientId);
+        Task<List<SprayCuringClientNode>> GetAllListAsync(Guid clientId);
         /// <summary>
         /// node is matched against a node code, so the result may be null.
         /// </summary>
